@@ -109,5 +109,16 @@ namespace GetIconFromImage.Tests
 			Assert.Contains(versionForm.Controls.Cast<Control>(), control => control.Text.Contains(version));
 			versionForm.Close();
 		}
+
+		[Fact]
+		public void Help_FindsAPdfForEachLanguageInThePropertiesFolderBesideTheProgram()
+		{
+			string propertiesPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Properties");
+
+			foreach (string langsuffix in new string[] { "en", "ja", "zh" })
+			{
+				Assert.StartsWith("%PDF-", File.ReadAllText(Path.Combine(propertiesPath, langsuffix + "Help.pdf")));
+			}
+		}
 	}
 }
