@@ -225,7 +225,13 @@ namespace GetIconFromImage
 			try
 			{
 				Bitmap inverseMap = new Bitmap(imageFile);
+				// The picture it replaces is released.
+				Image oldImage = this.m_pictureBox.Image;
 				this.m_pictureBox.Image = inverseMap;
+				if (oldImage != null)
+				{
+					oldImage.Dispose();
+				}
 				bRet = true;
 			}
 			catch (Exception ex)
@@ -263,9 +269,20 @@ namespace GetIconFromImage
 			if (opendialog.ShowDialog() == DialogResult.OK)
 			{
 				// The table is cleared first so loaded rows replace the current ones instead of
-				// being added to them.
-				this.m_IconDataTable.Clear();
-				this.m_IconDataTable.ReadXml(opendialog.FileName);
+				// being added to them. A file that fails to load brings the current rows back.
+				DataTable iconDataTable = this.m_IconDataTable.Copy();
+				try
+				{
+					this.m_IconDataTable.Clear();
+					this.m_IconDataTable.ReadXml(opendialog.FileName);
+				}
+				catch (Exception ex)
+				{
+					this.m_IconDataTable.Clear();
+					this.m_IconDataTable.Merge(iconDataTable);
+					MessageBox.Show(ex.Message, Properties.Resources.MessageTitleError,
+							MessageBoxButtons.OK, MessageBoxIcon.Error);
+				}
 			}
 		}
 
@@ -278,7 +295,12 @@ namespace GetIconFromImage
 				Image image = Clipboard.GetImage();
 				if (image != null)
 				{
+					Image oldImage = this.m_pictureBox.Image;
 					this.m_pictureBox.Image = image;
+					if (oldImage != null)
+					{
+						oldImage.Dispose();
+					}
 				}
 			}
 		}
