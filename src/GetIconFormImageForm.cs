@@ -58,13 +58,13 @@ namespace GetIconFromImage
 			this.m_pictureBox.AllowDrop = true;
 		}
 
-		private Bitmap GetResizeImage(Bitmap grayScaleImage, int ResizeWidth, int ResizeHeight)
+		private Bitmap GetResizeImage(Bitmap sourceImage, int ResizeWidth, int ResizeHeight)
 		{
 			// The picture is stretched to exactly the given size, so its aspect ratio is not kept.
 			Bitmap imageResize = new Bitmap(ResizeWidth, ResizeHeight);
 			Graphics graphics = Graphics.FromImage(imageResize);
 			graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
-			graphics.DrawImage(grayScaleImage, 0, 0, ResizeWidth, ResizeHeight);
+			graphics.DrawImage(sourceImage, 0, 0, ResizeWidth, ResizeHeight);
 			graphics.Dispose();
 
 			return imageResize;
@@ -118,13 +118,13 @@ namespace GetIconFromImage
 				}
 				IconClass[] IconData;
 
-				Bitmap GrayScaleImage = (Bitmap)this.m_pictureBox.Image;
+				Bitmap SourceImage = (Bitmap)this.m_pictureBox.Image;
 				if (this.GetIconOutputData(SaveFolder, out IconData))
 				{
 					//output icon
 					for (int i = 0; i < IconData.Length; i++)
 					{
-						Bitmap resizeImage = this.GetResizeImage(GrayScaleImage, IconData[i].with, IconData[i].height);
+						Bitmap resizeImage = this.GetResizeImage(SourceImage, IconData[i].with, IconData[i].height);
 						// The icon is built from the resized bitmap, so the bitmap is disposed
 						// only after the icon has been saved.
 						Icon icon = Icon.FromHandle(resizeImage.GetHicon());
@@ -224,10 +224,10 @@ namespace GetIconFromImage
 			bool bRet = false;
 			try
 			{
-				Bitmap inverseMap = new Bitmap(imageFile);
+				Bitmap image = new Bitmap(imageFile);
 				// The picture it replaces is released.
 				Image oldImage = this.m_pictureBox.Image;
-				this.m_pictureBox.Image = inverseMap;
+				this.m_pictureBox.Image = image;
 				if (oldImage != null)
 				{
 					oldImage.Dispose();
