@@ -86,7 +86,7 @@ namespace GetIconFromImage
 						this.m_IconDataTable.Rows[i][this.m_WithDataColumn] == DBNull.Value ||
 						this.m_IconDataTable.Rows[i][this.m_FileNameDataColumn] == DBNull.Value)
 					{
-						bRet = false; ;
+						bRet = false;
 						break;
 					}
 					IconData[i] = new IconClass();
